@@ -1,0 +1,6 @@
+using UnityEngine;
+public class Constants {
+	public static int GetControlMode () {
+		return PlayerPrefs.GetInt ("ControlMode");
+	}
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+public class InGameGUI : MonoBehaviour {
+	public static int car_destroyed;
+}
