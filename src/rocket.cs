@@ -6,7 +6,7 @@ public class rocket : MonoBehaviour {
 	public static bool rocket_exist;
 	Transform player_trans;
 	Vector3 target;
-	bool flag;
+	bool time_up;
 
 	void Awake(){
 		player_trans = GameObject.FindGameObjectWithTag ("Player").transform;
@@ -36,7 +36,7 @@ public class rocket : MonoBehaviour {
 			Destroy (gameObject);
 		}
 
-		if (flag) {
+		if (time_up) {
 			rocket_exist = false;
 			Destroy (gameObject);
 
@@ -55,6 +55,6 @@ public class rocket : MonoBehaviour {
 
 	IEnumerator count_time(){
 		yield return new WaitForSeconds (1.5f);
-		flag = true;
+		time_up = true;
 	}
 }
